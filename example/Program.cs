@@ -1,4 +1,4 @@
-// The host's part: the build settings, the scenes as the inspector wires them, and a run.
+// The host's part: build settings, scenes as the inspector wires them, and a run.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -85,7 +85,9 @@ public class GameTests
         Assert.Equal("2", All<Text>()[0].text);
         Send<flybird>("OnCollisionEnter2D");
         Assert.True(All<GameManager>()[0].gameOverCanvas.activeSelf);
-        Assert.Equal(0f, Time.timeScale);
+        Engine.Frame(5f);
+        Engine.Frame(5f);
+        Assert.Single(All<move>());
         Send<GameManager>("Replay");
         Assert.Equal("menu", Engine.scene);
         SceneManager.LoadScene("level1");
